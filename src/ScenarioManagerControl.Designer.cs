@@ -7,10 +7,7 @@ namespace Vector.CANalyzer.Wlan
 
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraGrid.Views.BandedGrid;
-    using DevExpress.Utils;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraEditors;

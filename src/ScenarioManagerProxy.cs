@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Vector.CANalyzer.Serialization;
+using Vector.CANalyzer.Wlan.Types;
 
 namespace Vector.CANalyzer.Wlan
 {
