@@ -67,8 +67,12 @@ namespace DevExpress.XtraGrid
             Columns.Clear();
             Items.Clear();
             foreach (var column in columns)
+            {
                 Columns.Add(column.Caption, 300);
-            foreach (var row in (IEnumerable)mDataSource ?? new object[0])
+                if (column.ColumnEdit is RepositoryItemImageComboBox comboBox)
+                    SmallImageList = comboBox.SmallImages;
+            }
+            foreach (var row in (IEnumerable)mDataSource)
             {
                 var values = columns.Select(column => TypeDescriptor.GetProperties(row)[column.FieldName].GetValue(row)).ToList();
                 var item = new ListViewItem(values.Select(Convert.ToString).ToArray());
@@ -76,7 +80,6 @@ namespace DevExpress.XtraGrid
                 {
                     if (columns[i].ColumnEdit is RepositoryItemImageComboBox comboBox)
                     {
-                        SmallImageList = comboBox.SmallImages;
                         var comboItem = comboBox.Items.FirstOrDefault(candidate => Equals(candidate.Value, values[i]));
                         item.ImageIndex = comboItem?.ImageIndex ?? -1;
                     }
