@@ -66,7 +66,8 @@ namespace Vector.CANalyzer
 
     /// <summary>
     /// A scenario file holds one station per non-blank line, "database::node". The loaded
-    /// file is watched (written, or replaced as editors save it), and ScenarioFileChanged is raised on the watcher's thread.
+    /// file is watched (written, or replaced as editors save it), and ScenarioFileChanged is
+    /// raised on the watcher's thread.
     /// </summary>
     public class Car2xScenarioManager : ICar2xScenarioManager
     {
