@@ -30,9 +30,6 @@ namespace Vector.CANalyzer.Wlan
             Text = "Car2x Scenario Manager";
             mScenarioManagerProxy = scenarioManagerProxy;
             mScenarioMgr = mScenarioManagerProxy.GetScenarioManager();
-            // Every new panel switches run-on-measurement-start on, overriding whatever the
-            // manager held before.
-            mScenarioMgr.RunOnMeasurementStart = true;
             mDataMgr = mScenarioManagerProxy.GetDataManager();
 
             // The file-changed handler is attached before InitializeComponent, so a change raised

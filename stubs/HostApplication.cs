@@ -11,7 +11,8 @@ namespace Vector.CANalyzer
 {
     /// <summary>
     /// The running application. It serializes as a reference to the running instance, so a
-    /// plug-in restored from a saved configuration binds to the live application.
+    /// plug-in restored from a saved configuration binds to the live application; the
+    /// reference carries the scenario manager's run-on-measurement-start setting.
     /// </summary>
     [Serializable]
     public class HostApplication : IApplication, IWlanApplication, ISerializable
@@ -42,13 +43,18 @@ namespace Vector.CANalyzer
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.SetType(typeof(RunningApplication));
+            info.AddValue("mRunOnMeasurementStart", mScenarioManager.RunOnMeasurementStart);
         }
 
         [Serializable]
         private class RunningApplication : IObjectReference
         {
+            // Filled by the formatter from the value that GetObjectData adds.
+            private bool mRunOnMeasurementStart;
+
             public object GetRealObject(StreamingContext context)
             {
+                sRunning.mScenarioManager.RunOnMeasurementStart = mRunOnMeasurementStart;
                 return sRunning;
             }
         }
@@ -75,7 +81,7 @@ namespace Vector.CANalyzer
         private List<string> mNodes = new List<string>();
         private FileSystemWatcher mWatcher;
 
-        public bool RunOnMeasurementStart { get; set; }
+        public bool RunOnMeasurementStart { get; set; } = true;
         public bool IsStarted { get; private set; }
         public event EventHandler ScenarioFileChanged;
 

@@ -104,12 +104,13 @@ namespace ScenarioManager.Tests
         }
 
         [Fact]
-        public void OpeningThePanelSwitchesRunOnMeasurementStartOnAndListsTheHeldScenario()
+        public void OpeningThePanelKeepsRunOnMeasurementStartAndListsTheHeldScenario()
         {
             Manager.RunOnMeasurementStart = false;
             Open(WriteFile("held.txt", "A::x"));
 
-            Assert.True(Manager.RunOnMeasurementStart);
+            Assert.False(Manager.RunOnMeasurementStart);
+            Assert.False(Button("tsBtnRunOnMeasurmentStart").Checked);
             Assert.Equal(new[] { "A::x 1" }, Rows());
         }
 
@@ -224,6 +225,7 @@ namespace ScenarioManager.Tests
         public void SavedProxyIsRestoredWithANewPanelBoundToTheRunningApplication()
         {
             Open();
+            Click("tsBtnRunOnMeasurmentStart");
             var stream = new MemoryStream();
             new BinaryFormatter().Serialize(stream, mProxy);
             stream.Position = 0;
@@ -234,6 +236,7 @@ namespace ScenarioManager.Tests
                 Assert.Same(Manager, restored.GetScenarioManager());
                 Assert.IsType<ScenarioManagerControl>(restored.Control);
                 Assert.NotSame(mProxy.Control, restored.Control);
+                Assert.False(Manager.RunOnMeasurementStart);
             }
         }
 
