@@ -64,6 +64,7 @@ namespace Vector.CANalyzer.Wlan
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ScenarioManagerControl));
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.tsLabelStatus = new System.Windows.Forms.ToolStripStatusLabel();
@@ -86,7 +87,7 @@ namespace Vector.CANalyzer.Wlan
             this.mGridViewScenarioStations = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.girdColScenNodeName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ricDbNodes = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.ilScenMgr = new System.Windows.Forms.ImageList();
+            this.ilScenMgr = new System.Windows.Forms.ImageList(this.components);
             this.statusStrip.SuspendLayout();
             this.tsScenMgr.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupScenarioNodes)).BeginInit();
